@@ -1,0 +1,7 @@
+// Stand-in for the ad SDK's AdRequest class, so the ad client interfaces compile; nothing loads ads.
+namespace GoogleMobileAds.Api
+{
+    public class AdRequest
+    {
+    }
+}
