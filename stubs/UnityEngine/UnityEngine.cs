@@ -190,13 +190,9 @@ namespace UnityEngine
         public static void Touch(GameObject a, GameObject b)
         {
             StartNew();
-            foreach (MonoBehaviour script in Scripts(a))
+            foreach (MonoBehaviour script in Scripts(a, b))
             {
-                Send(script, "OnTriggerEnter2D", b.GetComponent<Collider2D>());
-            }
-            foreach (MonoBehaviour script in Scripts(b))
-            {
-                Send(script, "OnTriggerEnter2D", a.GetComponent<Collider2D>());
+                Send(script, "OnTriggerEnter2D", (script.gameObject == a ? b : a).GetComponent<Collider2D>());
             }
         }
 
