@@ -29,6 +29,7 @@ public class SaglikveSkor : MonoBehaviour
     public GameObject[] BaslangicNesnleriAcma;
 
     public bool HeartPointMove , FishGoldCointMove, FishGreenCointMove, PlayerSharkAgiz;
+    int sonTemas;
 
 
 
@@ -80,6 +81,7 @@ public void BaslangicNesnleriAcmaF()
     /// </summary>
     public IEnumerator OnTriggerEnter2D(Collider2D other)
     {
+        int temas = ++sonTemas;
         //when player hits an obstacle, lose health
         if (other.gameObject.tag == "Disari")
         { HeartPointMove = true;  SagligiDegistir(-2) ;
@@ -142,13 +144,14 @@ public void BaslangicNesnleriAcmaF()
                     }
         }
         
-        // The flags reset 0.3 s, 1.3 s and 4.3 s after this point, whatever the tag was.
+        // The flags reset 0.3 s, 1.3 s and 4.3 s after this point, whatever the tag was, unless a later
+        // trigger has come; then its own run resets them.
         yield return new WaitForSeconds(0.3f);
-       PlayerSharkAgiz = false;
+       if (temas == sonTemas) PlayerSharkAgiz = false;
         yield return new WaitForSeconds(1f);
-        FishGoldCointMove = false; FishGreenCointMove = false;
+        if (temas == sonTemas) { FishGoldCointMove = false; FishGreenCointMove = false; }
         yield return new WaitForSeconds(3f);
-        HeartPointMove = false;
+        if (temas == sonTemas) HeartPointMove = false;
     }
 
     //Player Saðlýk durumunu deðiþtirmek için yapýlan script
